@@ -1,0 +1,49 @@
+using UnityEngine;
+using System;
+using System.IO;
+
+
+
+public class printscreen : MonoBehaviour
+{
+
+		public Texture2D Tnormal; 
+		public Texture2D Tkena;
+		public AudioSource Tsuara;
+		public void OnMouseEnter()
+		{
+				this.GetComponent<GUITexture>().texture = Tkena;
+		}
+		public void OnMouseExit()
+		{
+				this.GetComponent<GUITexture>().texture = Tnormal;
+		}
+
+		public void OnMouseDown(){
+			Debug.Log("klik");
+			Tsuara.Play();
+			Directory.CreateDirectory("mnt/sdcard/DCIM/DMTAR/");
+			string time = System.DateTime.Now.ToString("yyyyMMdd_HHmmss");
+			Application.CaptureScreenshot("../../../../DCIM/DMTAR/DMTAR_"+time+".jpg");
+		}
+		public void Update () {
+				if (Input.touchCount > 0)
+				{
+						for(int i = 0;i < Input.touchCount; i++)
+						{
+							Touch touch = Input.GetTouch(i);
+							if(touch.phase == TouchPhase.Began && GetComponent<GUITexture>().HitTest(touch.position))
+							{
+								this.GetComponent<GUITexture>().texture = Tkena;
+								Debug.Log("klik");
+								Tsuara.Play();
+								Directory.CreateDirectory("mnt/sdcard/DCIM/DMTAR/");
+								string time = System.DateTime.Now.ToString("yyyyMMdd_HHmmss");
+								 Application.CaptureScreenshot("../../../../DCIM/DMTAR/DMTAR_"+time+".jpg");
+								
+							}
+						}
+
+				}
+		}
+}

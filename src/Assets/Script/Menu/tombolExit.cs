@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class tombolExit : MonoBehaviour
+{
+	public Texture2D Tnormal;
+
+	public Texture2D Tkena;
+
+	public AudioSource Tsuara;
+
+	public virtual void OnMouseEnter()
+	{
+		GetComponent<GUITexture>().texture = Tkena;
+	}
+
+	public virtual void OnMouseExit()
+	{
+		GetComponent<GUITexture>().texture = Tnormal;
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Debug.Log("klik");
+		Tsuara.Play();
+		Application.LoadLevel("DMT main menu_exit");
+	}
+
+	public virtual void Update()
+	{
+		if (Input.touchCount > 0)
+			for (int i = 0; i < Input.touchCount; i++)
+			{
+				Touch touch = Input.GetTouch(i);
+				if (touch.phase == TouchPhase.Began && GetComponent<GUITexture>().HitTest(touch.position))
+				{
+					GetComponent<GUITexture>().texture = Tkena;
+					Debug.Log("klik");
+					Tsuara.Play();
+					Application.LoadLevel("DMT main menu_exit");
+				}
+			}
+	}
+}

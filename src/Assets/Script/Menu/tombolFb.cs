@@ -1,0 +1,43 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class tombolFb : MonoBehaviour
+{
+	public Texture2D Tnormal;
+	public Texture2D Tkena;
+	public AudioSource Tsuara;
+
+	public virtual void OnMouseEnter()
+	{
+		GetComponent<GUITexture>().texture = Tkena;
+	}
+
+	public virtual void OnMouseExit()
+	{
+		GetComponent<GUITexture>().texture = Tnormal;
+	}
+	
+	public virtual void OnMouseDown()
+	{
+		Debug.Log("klik");
+		Tsuara.Play();
+		Application.OpenURL("https://www.facebook.com/pages/Example-Studio/100000000000000");
+	}
+
+	public virtual void Update()
+	{
+		if (Input.touchCount > 0)
+			for (int i = 0; i < Input.touchCount; i++)
+			{
+				Touch touch = Input.GetTouch(i);
+				if (touch.phase == TouchPhase.Began && GetComponent<GUITexture>().HitTest(touch.position))
+				{
+					GetComponent<GUITexture>().texture = Tkena;
+					Debug.Log("klik");
+					Tsuara.Play();
+					Application.OpenURL("https://www.facebook.com/pages/Example-Studio/100000000000000");
+				}
+			}
+	}
+}
