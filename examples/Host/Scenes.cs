@@ -8,8 +8,8 @@ static class Scenes
 	{
 		("ExampleScene", ExampleScene),
 		("Play", Play),
-		("SelectCharViaGUI", () => { }),
-		("MainScene", () => { }),
+		("SelectCharViaGUI", SelectCharViaGUI),
+		("MainScene", MainScene),
 		("DMT bgm", () => { }),
 		("DMT main menu", () => { }),
 		("DMT main menu_about", () => { }),
@@ -45,5 +45,32 @@ static class Scenes
 		var main = new GameObject("Main");
 		main.AddComponent<MainScript>();
 		main.AddComponent<Keterangan2>();
+	}
+
+	static void SelectCharViaGUI()
+	{
+		MainCamera().AddComponent<CamSmooth1>().distance = 10;
+		var select = new GameObject("Select");
+		var selectYourChar = select.AddComponent<SelectYourChar>();
+		selectYourChar.width = 100;
+		selectYourChar.height = 40;
+		select.AddComponent<Info>();
+		string[] characters = { "Cube", "Sphere", "Capsule", "Cylinder" };
+		for (int i = 0; i < characters.Length; i++)
+		{
+			var character = new GameObject(characters[i]) { tag = "Object" };
+			character.transform.parent = select.transform;
+			character.transform.position = new Vector3(i * 4 - 6, 0, 0);
+			character.AddComponent<Rotator>().speed = new Vector3(0, 2, 0);
+			character.AddComponent<Collider>();
+		}
+	}
+
+	static void MainScene()
+	{
+		MainCamera().AddComponent<CamSmooth2>().distance = 10;
+		var game = new GameObject("Game") { tag = "EditorOnly" };
+		game.AddComponent<SecondScript>().physic = new PhysicMaterial { name = "Slippery" };
+		game.AddComponent<Info2>();
 	}
 }

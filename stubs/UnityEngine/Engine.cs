@@ -57,7 +57,7 @@ namespace UnityEngine
 					Kill(o);
 				scene = scenes[index].name;
 				scenes[index].build();
-				Console.WriteLine("Scene: " + scene);
+				Console.WriteLine("Loaded " + scene);
 			}
 
 			var fresh = components.FindAll(c => !c.started);
