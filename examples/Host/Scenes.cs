@@ -10,12 +10,12 @@ static class Scenes
 		("Play", Play),
 		("SelectCharViaGUI", SelectCharViaGUI),
 		("MainScene", MainScene),
-		("DMT bgm", () => { }),
-		("DMT main menu", () => { }),
-		("DMT main menu_about", () => { }),
-		("DMT main menu_app", () => { }),
-		("DMT main menu_exit", () => { }),
-		("DMT vb", () => { }),
+		("DMT bgm", DmtBgm),
+		("DMT main menu", DmtMainMenu),
+		("DMT main menu_about", DmtAbout),
+		("DMT main menu_app", DmtApp),
+		("DMT main menu_exit", DmtExit),
+		("DMT vb", DmtVb),
 	};
 
 	static GameObject MainCamera()
@@ -72,5 +72,64 @@ static class Scenes
 		var game = new GameObject("Game") { tag = "EditorOnly" };
 		game.AddComponent<SecondScript>().physic = new PhysicMaterial { name = "Slippery" };
 		game.AddComponent<Info2>();
+	}
+
+	static GameObject Music()
+	{
+		var music = new GameObject("bgmusik");
+		music.AddComponent<AudioSource>().Play();
+		music.AddComponent<bgmusik>();
+		return music;
+	}
+
+	static void DmtBgm() => Music().AddComponent<dmt_bgm>();
+
+	static void DmtMainMenu()
+	{
+		Music();
+		Button<tombolPlay>("play", 325, 350, 150, 50);
+		Button<tombolAbout>("about", 325, 290, 150, 50);
+		Button<tombolApp>("app", 325, 230, 150, 50);
+		Button<tombolExit>("exit", 325, 170, 150, 50);
+		Button<tombolSuara>("suara", 20, 20, 50, 50);
+		Button<tombolFb>("fb", 730, 20, 50, 50);
+	}
+
+	static void DmtAbout()
+	{
+		Button<Tback>("back", 20, 530, 100, 50);
+		Button<Tmadfal>("madfal", 325, 270, 150, 50);
+	}
+
+	static void DmtApp()
+	{
+		Button<Tback>("back", 20, 530, 100, 50);
+		Button<Tdownload>("download", 325, 270, 150, 50);
+	}
+
+	static void DmtExit()
+	{
+		Button<Texit>("exit", 325, 270, 150, 50);
+		Button<Tback>("back", 20, 530, 100, 50);
+	}
+
+	static void DmtVb()
+	{
+		Button<printscreen>("screenshot", 730, 530, 50, 50);
+		Button<Tback>("back", 20, 530, 100, 50);
+	}
+
+	// A texture button: its GUITexture shows Tnormal, Tkena while the pointer is on it; Tsuara is its click.
+	static void Button<T>(string name, float x, float y, float width, float height) where T : MonoBehaviour
+	{
+		var button = new GameObject(name);
+		var normal = new Texture2D { name = name + " normal" };
+		var texture = button.AddComponent<GUITexture>();
+		texture.texture = normal;
+		texture.pixelInset = new Rect(x, y, width, height);
+		dynamic script = button.AddComponent<T>();
+		script.Tnormal = normal;
+		script.Tkena = new Texture2D { name = name + " kena" };
+		script.Tsuara = button.AddComponent<AudioSource>();
 	}
 }
