@@ -97,27 +97,29 @@ static class Scenes
 
 	static void DmtAbout()
 	{
-		Button<Tback>("back", 20, 530, 100, 50);
+		Back();
 		Button<Tmadfal>("madfal", 325, 270, 150, 50);
 	}
 
 	static void DmtApp()
 	{
-		Button<Tback>("back", 20, 530, 100, 50);
+		Back();
 		Button<Tdownload>("download", 325, 270, 150, 50);
 	}
 
 	static void DmtExit()
 	{
 		Button<Texit>("exit", 325, 270, 150, 50);
-		Button<Tback>("back", 20, 530, 100, 50);
+		Back();
 	}
 
 	static void DmtVb()
 	{
 		Button<printscreen>("screenshot", 730, 530, 50, 50);
-		Button<Tback>("back", 20, 530, 100, 50);
+		Back();
 	}
+
+	static void Back() => Button<Tback>("back", 20, 530, 100, 50);
 
 	// A texture button: its GUITexture shows Tnormal, Tkena while the pointer is on it; Tsuara is its click.
 	static void Button<T>(string name, float x, float y, float width, float height) where T : MonoBehaviour
