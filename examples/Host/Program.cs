@@ -88,7 +88,7 @@ public static class Program
 
 	static string Describe(Component c) => c switch
 	{
-		GUITexture t => "GUITexture (" + t.texture?.name + ", inset " + t.pixelInset + ")",
+		GUITexture t => "GUITexture (" + t.texture.name + ", inset " + t.pixelInset + ")",
 		AudioSource a => "AudioSource (" + (a.isPlaying ? "playing" : "not playing") + ")",
 		_ => c.GetType().Name,
 	};

@@ -92,9 +92,8 @@ namespace UnityEngine
 					Kill(go);
 				else if (obj is Component c)
 				{
-					c.destroyed = true;
 					c.gameObject.components.Remove(c);
-					components.Remove(c);
+					Drop(c);
 				}
 			}
 			doomed.Clear();
@@ -132,16 +131,18 @@ namespace UnityEngine
 
 		static void Report(Exception e, string where) => Console.WriteLine(e.GetType().Name + ": " + e.Message + " (in " + where + ")");
 
+		static void Drop(Component c)
+		{
+			c.destroyed = true;
+			components.Remove(c);
+		}
+
 		// Destroys an object now, with its components and its children.
 		static void Kill(GameObject go)
 		{
 			go.destroyed = go.transform.destroyed = true;
 			objects.Remove(go);
-			foreach (var c in go.components)
-			{
-				c.destroyed = true;
-				components.Remove(c);
-			}
+			go.components.ForEach(Drop);
 			foreach (var child in objects.FindAll(o => ReferenceEquals(o.transform.parent, go.transform)))
 				Kill(child);
 		}
