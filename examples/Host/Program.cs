@@ -90,6 +90,7 @@ public static class Program
 	{
 		GUITexture t => "GUITexture (" + t.texture.name + ", inset " + t.pixelInset + ")",
 		AudioSource a => "AudioSource (" + (a.isPlaying ? "playing" : "not playing") + ")",
+		Collider l => "Collider (" + (l.sharedMaterial == null ? "no material" : l.sharedMaterial.name) + ")",
 		_ => c.GetType().Name,
 	};
 }
