@@ -65,6 +65,12 @@ namespace UnityEngine
 			Send(fresh, "Awake");
 			Send(fresh, "Start");
 
+			// On a phone Unity simulates the mouse with the first touch: it moves there and goes down.
+			if (touches.Count > 0)
+			{
+				mouseOver = objects.Find(o => o.GetComponent<GUITexture>()?.HitTest(touches[0].position) == true);
+				mouseDown = touches[0].phase == TouchPhase.Began;
+			}
 			if (mouseOver != entered)
 			{
 				if (entered != null)
