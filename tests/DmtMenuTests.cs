@@ -64,6 +64,9 @@ public class DmtMenuTests
 		Program.Command("click suara");
 		Assert.True(Sound("bgmusik").isPlaying);
 		Assert.Equal("suara normal", Texture("suara"));
+		// A tap toggles once, though Unity also sends it as a click.
+		Program.Command("touch 40 40");
+		Assert.False(Sound("bgmusik").isPlaying);
 	}
 
 	[Fact]
@@ -73,6 +76,7 @@ public class DmtMenuTests
 		Assert.Contains("Application.OpenURL: https://www.facebook.com/pages/Example-Studio/100000000000000", printed);
 		Assert.Contains("Application.OpenURL: https://social.example/studio-page", printed);
 		Assert.Contains("Application.OpenURL: http://files.example/view/marker_baru.jpg", printed);
+		Assert.Single(Regex.Matches(Run.Host("DMT main menu", "touch 750 40"), "Application.OpenURL"));
 	}
 
 	[Fact]
@@ -82,5 +86,8 @@ public class DmtMenuTests
 		string path = Regex.Match(printed, @"Screenshot: (mnt/sdcard/DCIM/DMTAR/DMTAR_\d{8}_\d{6}\.jpg)").Groups[1].Value;
 		Assert.True(File.Exists(path), printed);
 		File.Delete(path);
+		var tapped = Regex.Matches(Run.Host("DMT vb", "touch 750 550"), @"Screenshot: (\S+)");
+		Assert.Single(tapped);
+		File.Delete(tapped[0].Groups[1].Value);
 	}
 }

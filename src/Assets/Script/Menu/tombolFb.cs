@@ -20,6 +20,8 @@ public class tombolFb : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
+		if (Input.touchCount > 0)
+			return; // a tap: Unity sends it here as a click too, and Update handles it
 		Debug.Log("klik");
 		Tsuara.Play();
 		Application.OpenURL("https://www.facebook.com/pages/Example-Studio/100000000000000");

@@ -22,6 +22,8 @@ public class tombolPlay : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
+		if (Input.touchCount > 0)
+			return; // a tap: Unity sends it here as a click too, and Update handles it
 		Debug.Log("klik");
 		Tsuara.Play();
 		Application.LoadLevel("DMT vb");

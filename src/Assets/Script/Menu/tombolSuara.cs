@@ -10,6 +10,8 @@ public class tombolSuara : MonoBehaviour
 	
 	public virtual void OnMouseDown()
 	{
+		if (Input.touchCount > 0)
+			return; // a tap: Unity sends it here as a click too, and Update handles it
 		Debug.Log("klik");
 		Tsuara.Play();
 		if (GameObject.Find("bgmusik").GetComponent<AudioSource>().isPlaying)

@@ -20,6 +20,8 @@ public class printscreen : MonoBehaviour
 		}
 
 		public void OnMouseDown(){
+			if (Input.touchCount > 0)
+				return; // a tap: Unity sends it here as a click too, and Update handles it
 			Debug.Log("klik");
 			Tsuara.Play();
 			Directory.CreateDirectory("mnt/sdcard/DCIM/DMTAR/");

@@ -15,6 +15,8 @@ public class Texit : MonoBehaviour {
  		}
 
 	public void OnMouseDown(){
+		if (Input.touchCount > 0)
+			return; // a tap: Unity sends it here as a click too, and Update handles it
 		Debug.Log("klik");
 		Tsuara.Play();
 		Application.Quit();

@@ -15,6 +15,8 @@ public class Tmadfal : MonoBehaviour {
 	}
 
 	public void OnMouseDown(){
+		if (Input.touchCount > 0)
+			return; // a tap: Unity sends it here as a click too, and Update handles it
 		Debug.Log("klik");
 		Tsuara.Play();
 		Application.OpenURL("https://social.example/studio-page");

@@ -16,6 +16,8 @@ public class tombolApp : MonoBehaviour
 
 	
 	public void OnMouseDown(){
+		if (Input.touchCount > 0)
+			return; // a tap: Unity sends it here as a click too, and Update handles it
 		Debug.Log("klik");
 		Tsuara.Play();
 		Application.LoadLevel("DMT main menu_app");
