@@ -157,7 +157,7 @@ namespace UnityEngine
 	public static class Application
 	{
 		// The player's data folder on the Android phone the app is made for (there the working folder is /).
-		const string persistentDataPath = "mnt/sdcard/Android/data/com.dmt.ar/files";
+		public static string persistentDataPath => "mnt/sdcard/Android/data/com.dmt.ar/files";
 		// No renderer: a blank 1x1 JPEG stands for the screen.
 		static readonly byte[] blankImage = Convert.FromBase64String("/9j/4AAQSkZJRgABAQAAAQABAAD/2wBDAAEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQEBAQH/wAALCAABAAEBAREA/8QAFAABAAAAAAAAAAAAAAAAAAAACv/EABQQAQAAAAAAAAAAAAAAAAAAAAD/2gAIAQEAAD8Afw//2Q==");
 

@@ -24,7 +24,7 @@ public class printscreen : MonoBehaviour
 				return; // a tap: Unity sends it here as a click too, and Update handles it
 			Debug.Log("klik");
 			Tsuara.Play();
-			Directory.CreateDirectory("mnt/sdcard/DCIM/DMTAR/");
+			Directory.CreateDirectory(Application.persistentDataPath + "/../../../../DCIM/DMTAR/");
 			string time = System.DateTime.Now.ToString("yyyyMMdd_HHmmss");
 			Application.CaptureScreenshot("../../../../DCIM/DMTAR/DMTAR_"+time+".jpg");
 		}
@@ -39,7 +39,7 @@ public class printscreen : MonoBehaviour
 								this.GetComponent<GUITexture>().texture = Tkena;
 								Debug.Log("klik");
 								Tsuara.Play();
-								Directory.CreateDirectory("mnt/sdcard/DCIM/DMTAR/");
+								Directory.CreateDirectory(Application.persistentDataPath + "/../../../../DCIM/DMTAR/");
 								string time = System.DateTime.Now.ToString("yyyyMMdd_HHmmss");
 								 Application.CaptureScreenshot("../../../../DCIM/DMTAR/DMTAR_"+time+".jpg");
 								
