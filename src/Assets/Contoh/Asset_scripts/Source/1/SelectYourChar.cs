@@ -26,7 +26,7 @@ public class SelectYourChar : MonoBehaviour {
 	
 	void OnGUI () 
 		{ 
-		GUI.BeginGroup (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height));
+		GUI.BeginGroup (new Rect (0f, 0f, Screen.width, Screen.height));
 		
 			camScript.LookObject = RealObject.transform; // Ini supaya CamScriptnya bisa ngepek.. 
 			

@@ -31,7 +31,7 @@ public void Start()
 
 
 void  OnGUI(){
-		GUI.BeginGroup (new Rect (0f, 0f, (float)Screen.width, (float)Screen.height));
+		GUI.BeginGroup (new Rect (0f, 0f, Screen.width, Screen.height));
 		if (CanShowGUI == true)
 		{
 				if (GUI.Button (new Rect (Screen.width / 2 - offSetX, Screen.height / 2 - offSetY, width, height), "2 Player")) 
