@@ -13,7 +13,7 @@ public class MainScript : MonoBehaviour {
 			
 			for (int i = 0; i < storeName.Length; i++) 
 			{
-				GameObject execGameObeCreate = new GameObject(storeName[i]);    // Buatin Objectnya
+				new GameObject(storeName[i]);    // Buatin Objectnya
 			}
 			
 			Destroy(GameObject.FindWithTag("Finish"));  // Kalo udah, kita destroy yg penerima.
